@@ -15,8 +15,9 @@ namespace winChain
         private void LaunchURL(string url)
         {       
             // Relies on the shell's file association, so mailto and http links open in the user's
-            // default handlers.
-            Process.Start(url);        
+            // default handlers; on Unix that association is xdg-open, which gets the address.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", url);
+            else Process.Start(url);        
         }
 
         private void btnContactMe_Click(object sender, EventArgs e)
@@ -50,7 +51,8 @@ namespace winChain
 
         /// <summary>
         /// Returns the text between the first L and the next R after it. Callers prefix "{}" so the
-        /// result is everything before the first backslash: "{}C:\x\preBuiltToolchain" gives "C:".
+        /// result is everything before the first directory separator: "{}C:\x\preBuiltToolchain"
+        /// gives "C:", "{}/x/preBuiltToolchain" gives "".
         /// With no R after L, p2 is -1 and Substring throws.
         /// </summary>
         string Parse(string Str, string L, string R)
@@ -68,13 +70,13 @@ namespace winChain
                 // This moves the folder, so the chosen path no longer exists afterwards. The
                 // target is the root of the selected drive, for example "C:\cygwin". Move throws
                 // if the target already exists, which the catch below reports.
-                Directory.Move(txtDir.Text, Parse("{}" + txtDir.Text, "{}", "\\") + "\\cygwin");
+                Directory.Move(txtDir.Text, Parse("{}" + txtDir.Text, "{}", Path.DirectorySeparatorChar.ToString()) + "\\cygwin");
 
                 // Checks the target path, since Move returns nothing to test.
-                if (Directory.Exists(Parse("{}" + txtDir.Text, "{}", "\\") + "\\cygwin") == true)
+                if (Directory.Exists(Parse("{}" + txtDir.Text, "{}", Path.DirectorySeparatorChar.ToString()) + "\\cygwin") == true)
                 {
                     MessageBox.Show("Files copied. Now please install Cygwin and you should be done!");
-                    btnInstallNotepadPP.Enabled = true;
+                    btnInstallCygwin.Enabled = true;
                     // Disabled because a second move would fail: the source path is gone.
                     btnCopyToolchain.Enabled = false;
                 } else MessageBox.Show("Error occured copying the files. Try again and make sure you have Administrator access to the root of your drive.");
