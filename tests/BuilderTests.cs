@@ -10,11 +10,6 @@ namespace winChain.Tests
 {
     public class BuilderTests
     {
-        static string NewFolder()
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-        }
-
         static void WriteScript(string file, string body)
         {
             File.WriteAllText(file, "#!/bin/sh\n" + body + "\n");
@@ -35,7 +30,7 @@ namespace winChain.Tests
         [Fact]
         public void LinksHandTheirAddressesToXdgOpen()
         {
-            string bin = NewFolder(), log = Path.Combine(bin, "log");
+            string bin = Ui.NewFolder(), log = Path.Combine(bin, "log");
             WriteScript(Path.Combine(bin, "xdg-open"), "echo \"$1\" >> " + log);
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
@@ -63,7 +58,7 @@ namespace winChain.Tests
         [Fact]
         public void BrowseOkTakesTheFolderAndEnablesItsStepsCancelChangesNothing()
         {
-            string dir = NewFolder();
+            string dir = Ui.NewFolder();
             using (frmWcBuilder form = new frmWcBuilder())
             {
                 form.Show();
@@ -91,7 +86,7 @@ namespace winChain.Tests
         public void CopyMovesTheFolderToCygwinAtTheRootUnlessCygwinExists()
         {
             Assert.False(Directory.Exists("/cygwin"), "a /cygwin of this machine would be overwritten");
-            string source = Path.Combine(NewFolder(), "preBuiltToolchain");
+            string source = Path.Combine(Ui.NewFolder(), "preBuiltToolchain");
             Directory.CreateDirectory(Path.Combine(source, "bin"));
             File.WriteAllText(Path.Combine(source, "bin", "gcc"), "toolchain");
             try
@@ -129,7 +124,7 @@ namespace winChain.Tests
         public void InstallRunsTheInstallerBesideTheProgramAndWaitsForIt(string button, string installer, string message)
         {
             // Under the console runner the program's folder is the runner's.
-            string resources = Path.Combine(Application.StartupPath, "Resources"), mark = Path.Combine(NewFolder(), "ran");
+            string resources = Path.Combine(Application.StartupPath, "Resources"), mark = Path.Combine(Ui.NewFolder(), "ran");
             bool made = !Directory.Exists(resources);
             Directory.CreateDirectory(resources);
             WriteScript(Path.Combine(resources, installer), "sleep 1; touch " + mark);

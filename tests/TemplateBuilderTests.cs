@@ -22,7 +22,7 @@ namespace winChain.Tests
         [Fact]
         public void BrowseOkTakesTheFolderAndCancelChangesNothing()
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string dir = Ui.NewFolder();
             using (frmTemplateBuilder form = new frmTemplateBuilder())
             {
                 form.Show();
@@ -44,7 +44,7 @@ namespace winChain.Tests
         [Fact]
         public void CreateTemplateWritesTheSixFilesThenTellsSo()
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string dir = Ui.NewFolder();
             using (frmTemplateBuilder form = new frmTemplateBuilder())
             {
                 form.Show();

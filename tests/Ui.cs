@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -14,6 +15,11 @@ namespace winChain.Tests
     static class Ui
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        }
 
         public static T Field<T>(object owner, string name)
         {
