@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -62,9 +63,10 @@ namespace winChain.Tests
             Assert.Contains("@implementation Demo\r\n", File.ReadAllText(Path.Combine(dir, "Demo.m")));
             Assert.Contains("#import \"Demo.h\"", File.ReadAllText(Path.Combine(dir, "main.m")));
             Assert.Contains("<string>com.jsmith.Demo</string>", File.ReadAllText(Path.Combine(dir, "Info.plist")));
-            string makefile = File.ReadAllText(Path.Combine(dir, "Makefile"));
-            Assert.Contains("\tDemo.m\r\n", makefile);
-            Assert.Contains("SRCROOT=/iphone-apps/Demo\r\n", makefile);
+            ProcessStartInfo make = new ProcessStartInfo("make", "-n") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
+            string commands = Process.Start(make).StandardOutput.ReadToEnd();
+            Assert.Contains("-c " + dir + "/Demo.m -o " + dir + "/build/obj/Demo.o", commands);
+            Assert.Contains("-o " + dir + "/build/Demo.app/Demo " + dir + "/build/obj/main.o", commands);
             Assert.StartsWith("#ifdef __OBJC__", File.ReadAllText(Path.Combine(dir, "Demo_Prefix.pch")));
             Directory.Delete(dir, true);
         }

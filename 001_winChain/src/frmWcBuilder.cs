@@ -94,6 +94,7 @@ namespace winChain
             // Blocks the UI thread until the installer exits, so the message below only appears
             // after setup ends.
             proc.WaitForExit();
+            proc.Dispose();
             MessageBox.Show(@"Cygwin should have installed correctly, which means you now have the toolchain ready to go!" + "\r\n\r\nBefore starting any projects, etc, it would be a good idea to add \"RootDrive:\\cygwin\\usr\\local\\bin\" to your PATH by right-clicking My Computer, going to Properties, and clicking Environment Variables."); 
         }
 
@@ -104,6 +105,7 @@ namespace winChain
             proc.Start();
             // Same blocking wait as the Cygwin installer.
             proc.WaitForExit();
+            proc.Dispose();
             MessageBox.Show(@"Notepad++ should have installed correctly. You can now use it to edit your Source files after generating a template, and make your own applications! Note that .m files maybe first interpreted as Matlab files, but you should be able to configure NPP to see them as Objective-C files.");
         }
     }

@@ -124,9 +124,11 @@ namespace winChain_Template
             contents += "LD=$(CC)\r\n";
             contents += "LDFLAGS=-lobjc -framework CoreFoundation -framework Foundation -framework UIKit -framework LayerKit\r\n";
             contents += "PRODUCT_NAME=" + this.txtName.Text + "\r\n";
-            // SRCROOT assumes the project sits in /iphone-apps/<name>; with any other folder, or a
-            // folder name unlike the project name, the compile rules cannot find the sources.
-            contents += "SRCROOT=/iphone-apps/" + this.txtName.Text + "\r\n\r\n";
+            // SRCROOT is the folder make runs in, where these files are written; objects and the
+            // app are built under its build folder.
+            contents += "SRCROOT=$(CURDIR)\r\n";
+            contents += "CONFIGURATION_TEMP_DIR=$(SRCROOT)/build/obj\r\n";
+            contents += "BUILT_PRODUCTS_DIR=$(SRCROOT)/build\r\n\r\n";
             contents += "WRAPPER_NAME=$(PRODUCT_NAME).app\r\n";
             contents += "EXECUTABLE_NAME=$(PRODUCT_NAME)\r\n";
             contents += "SOURCES_ABS=$(addprefix $(SRCROOT)/,$(SOURCES))\r\n";
