@@ -37,9 +37,7 @@ namespace winChain
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            DialogResult res = folderBrowse.ShowDialog(); 
-
-            if(res == DialogResult.OK)
+            if(folderBrowse.ShowDialog() == DialogResult.OK)
             {
                 txtDir.Text = folderBrowse.SelectedPath;
                 btnBrowse.Enabled = true;
@@ -73,7 +71,7 @@ namespace winChain
                 Directory.Move(txtDir.Text, Parse("{}" + txtDir.Text, "{}", Path.DirectorySeparatorChar.ToString()) + "\\cygwin");
 
                 // Checks the target path, since Move returns nothing to test.
-                if (Directory.Exists(Parse("{}" + txtDir.Text, "{}", Path.DirectorySeparatorChar.ToString()) + "\\cygwin") == true)
+                if (Directory.Exists(Parse("{}" + txtDir.Text, "{}", Path.DirectorySeparatorChar.ToString()) + "\\cygwin"))
                 {
                     MessageBox.Show("Files copied. Now please install Cygwin and you should be done!");
                     btnInstallCygwin.Enabled = true;

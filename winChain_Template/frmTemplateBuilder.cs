@@ -21,10 +21,7 @@ namespace winChain_Template
         /// </summary>
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            DialogResult resultOfDialog;
-
-            resultOfDialog = folderBrowser.ShowDialog();
-            if (resultOfDialog == DialogResult.OK)
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
                 txtDir.Text = folderBrowser.SelectedPath;
                 btnCreateTemplate.Enabled = true;
